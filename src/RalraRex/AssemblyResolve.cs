@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Reflection;
+using MPCBClient.Utilities;
+
+namespace RalraRex
+{
+    public class AssemblyResolve
+    {
+        static List<KeyValuePair<string, string>> dlls = new List<KeyValuePair<string, string>> { 
+           new KeyValuePair<string, string>("SharedStack", "Shared Stack.dll"), // may be needed for SignupWIzard
+           new KeyValuePair<string, string>("System.Data.SQLite", @"x86\System.Data.SQLite.dll"),
+            new KeyValuePair<string, string>("System.Data.SQLite.Linq", "System.Data.SQLite.Linq.dll")
+        };
+        public static System.Reflection.Assembly CurrentDomain_AssemblyResolve(object sender,
+                                          ResolveEventArgs args)
+        {
+            LoggerM.logMessage(args.Name, LoggerM.LogFile.GeneralLog);
+            foreach (KeyValuePair<string, string> kvp in dlls)
+            {
+                LoggerM.logMessage(kvp.Key, LoggerM.LogFile.GeneralLog);
+                // Matching uses Contains on the full display name, so "System.Data.SQLite.Linq"
+                // also matches the "System.Data.SQLite" entry, which comes first in the list and
+                // wins.
+                if (args.Name.Contains(kvp.Key))
+                {
+                    string filename = Assembly.GetExecutingAssembly().Location;
+                    filename = Path.GetDirectoryName(filename);
+                    filename = Path.Combine(filename, kvp.Value);
+                    LoggerM.logMessage("64bit = " + Is64Bit.ToString(), LoggerM.LogFile.GeneralLog);
+                    LoggerM.logMessage("KVP Key = " + kvp.Key, LoggerM.LogFile.GeneralLog);
+                    // In a 64-bit process the x86 SQLite build cannot load, so the x64 folder copy
+                    // is used instead.
+                    if (Is64Bit && kvp.Key == "System.Data.SQLite")
+                    {
+                        filename = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                        filename = Path.Combine(filename, @"x64\System.Data.SQLite.dll");
+                        LoggerM.logMessage("attempting to load assembly " + filename, LoggerM.LogFile.GeneralLog);
+                    }
+                    // LoadFrom throws if the file is missing, and that exception reaches the
+                    // caller.
+                    Assembly a = System.Reflection.Assembly.LoadFrom(filename);
+                    return a;
+                }
+            }
+            // Returning null lets the runtime report the usual load failure for names not in the
+            // list.
+            return null;
+        }
+        static bool Is64Bit
+        {
+            get
+            {
+                // Pointer size is 8 bytes only in a 64-bit process, whatever the operating system
+                // is.
+                return Marshal.SizeOf(typeof(IntPtr)) == 8;
+            }
+        }
+    }
+}
