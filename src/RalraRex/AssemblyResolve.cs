@@ -5,7 +5,7 @@ using System.Linq;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Reflection;
-using MPCBClient.Utilities;
+using RalraRex.Utilities;
 
 namespace RalraRex
 {
@@ -19,10 +19,10 @@ namespace RalraRex
         public static System.Reflection.Assembly CurrentDomain_AssemblyResolve(object sender,
                                           ResolveEventArgs args)
         {
-            LoggerM.logMessage(args.Name, LoggerM.LogFile.GeneralLog);
+            Logger.logMessage(args.Name, Logger.LogFile.General);
             foreach (KeyValuePair<string, string> kvp in dlls)
             {
-                LoggerM.logMessage(kvp.Key, LoggerM.LogFile.GeneralLog);
+                Logger.logMessage(kvp.Key, Logger.LogFile.General);
                 // Matching uses Contains on the full display name, so "System.Data.SQLite.Linq"
                 // also matches the "System.Data.SQLite" entry, which comes first in the list and
                 // wins.
@@ -31,15 +31,15 @@ namespace RalraRex
                     string filename = Assembly.GetExecutingAssembly().Location;
                     filename = Path.GetDirectoryName(filename);
                     filename = Path.Combine(filename, kvp.Value);
-                    LoggerM.logMessage("64bit = " + Is64Bit.ToString(), LoggerM.LogFile.GeneralLog);
-                    LoggerM.logMessage("KVP Key = " + kvp.Key, LoggerM.LogFile.GeneralLog);
+                    Logger.logMessage("64bit = " + Is64Bit.ToString(), Logger.LogFile.General);
+                    Logger.logMessage("KVP Key = " + kvp.Key, Logger.LogFile.General);
                     // In a 64-bit process the x86 SQLite build cannot load, so the x64 folder copy
                     // is used instead.
                     if (Is64Bit && kvp.Key == "System.Data.SQLite")
                     {
                         filename = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                         filename = Path.Combine(filename, @"x64\System.Data.SQLite.dll");
-                        LoggerM.logMessage("attempting to load assembly " + filename, LoggerM.LogFile.GeneralLog);
+                        Logger.logMessage("attempting to load assembly " + filename, Logger.LogFile.General);
                     }
                     // LoadFrom throws if the file is missing, and that exception reaches the
                     // caller.

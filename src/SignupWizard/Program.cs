@@ -29,7 +29,7 @@ namespace SignupWizard
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += new ThreadExceptionEventHandler(UnhandledExceptions.handleThreadException);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(UnhandledExceptions.handleException);
-            AppDomain.CurrentDomain.AssemblyResolve += SharedStack.AssemblyLoader.AssemblyResolve.GlobalAssemblyResolve;
+            AppDomain.CurrentDomain.AssemblyResolve += RalraRex.AssemblyResolve.CurrentDomain_AssemblyResolve;
             // The locale is set up before the branding lines, one of which passes its subtitle
             // through L._m.
             SharedStack.GlobalSettings.Settings.intiateLocale();

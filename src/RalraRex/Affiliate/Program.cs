@@ -5,7 +5,6 @@
 #region
 
 using RalraRex.Affiliate;
-using DigitalRuby.SharedStack.Common;
 using System.Windows.Forms;
 
 #endregion
@@ -31,6 +30,11 @@ namespace RalraRex.Affiliate
                 }
                 return _affiliateConfig;
             }
+        }
+
+        public static bool HasAffiliateConfig
+        {
+            get { return affiliateConfig != null; }
         }
     }
 }

@@ -4,20 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using AnimateControls;
-using RalraRex.Util;
-using RalraRex.Skins;
 using System.Runtime.InteropServices;
-using RalraRex.Cache;
-using RalraRex.Util.Log;
 using RalraRex.V2;
 using RalraRex.Brands;
 using GetText;
 using SharedStack;
-using SharedStack.Versions;
-using MessagePackLib.MessagePack;
-using AutoUpdate;
-using FrontEnd.Restore;
+using GlobalSettings = SharedStack.GlobalSettings;
 
 namespace RalraRex.Uninstall{
     public partial class Uninstall : Form{

@@ -31,6 +31,7 @@ namespace RalraRex.V2.Panels
         public PPISignupDetailsPanel()
         {
             InitializeComponent();
+            pictureBox5.Visible = Brands.Brand.showNortonLogo;
             initText();
             Layout += new LayoutEventHandler(PPISignupDetailsPanel_Layout);
             GetText.L.LocaleChanged += (s, e) =>
