@@ -20,6 +20,19 @@ namespace GetText
         private static Catalog _catalog;
         private static string _currentLanguage = "en-US";
 
+        /// <summary>Starts in the language of the system's culture.</summary>
+        static L()
+        {
+            try
+            {
+                SetLanguage(CultureInfo.CurrentUICulture);
+            }
+            catch (Exception)
+            {
+                _catalog = null;
+            }
+        }
+
         public static Events.Event LocaleChanged { get; set; } = new Events.Event();
 
         /// <summary>The current language in the "en-US" form.</summary>
