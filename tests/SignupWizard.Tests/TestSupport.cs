@@ -1,0 +1,138 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RalraRex;
+using RalraRex.Brands;
+using RalraRex.Controls.SkinV2;
+using RalraRex.DatabaseV2;
+using RalraRex.Utilities;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SignupWizard.Tests
+{
+    /// <summary>Drives the wizard's forms as a person would, on the test's own thread.</summary>
+    static class Ui
+    {
+        /// <summary>Sets Brand as SignupWizard's Main does and clears what earlier tests stored.</summary>
+        public static void Reset()
+        {
+            Brand.appName = "Safekeep Online";
+            Brand.appExecutableName = "Safekeep Online";
+            Brand.partnerId = 1;
+            Brand.websiteUrl = "safekeep.example";
+            Brand.appIcon = SystemIcons.Application;
+            Brand.appLogo = new Bitmap(10, 10);
+            Brand.signupWizLeftLogo = new Bitmap(10, 10);
+            Brand.quickStartGuide = new byte[] { 37, 80, 68, 70 };
+            Brand.backupSelectionSubtitle = GetText.L._m("Please select how you would like to backup your computer");
+            Brand.nextButtonStyle = ButtonStyleFactory.getButtonStyle(ButtonStyleFactory.ButtonStyles.GreenBigSolidButton);
+            Brand.nextButtonForeColor = Color.White;
+            Brand.showNortonLogo = true;
+            GetText.L.LocaleChanged = new GetText.Events.Event();
+            foreach (string table in new[] { "settings", "kv_store", "file_browser_state", "file_journal" })
+                DB.globalDb.execute("DELETE FROM " + table);
+            foreach (string file in new[] { MPBClient.credentialsPath, MPBClient.credentialsTimePath, RalraRex.Affiliate.AffiliateConfig.configPath() })
+                File.Delete(file);
+            typeof(RalraRex.Affiliate.Conf).GetField("_affiliateConfig", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            RalraRex.Uninstall.UninstallConf.shouldUninstall = false;
+        }
+
+        public static void WriteAffiliateConfig(string json)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(RalraRex.Affiliate.AffiliateConfig.configPath()));
+            File.WriteAllText(RalraRex.Affiliate.AffiliateConfig.configPath(), json);
+        }
+
+        public static SignupWizardV2 OpenWizard(bool fromPopup)
+        {
+            SignupWizardV2 wizard = new SignupWizardV2(fromPopup);
+            wizard.Show();
+            Pump(200);
+            return wizard;
+        }
+
+        /// <summary>Closes a wizard without the "Setup Incomplete" question.</summary>
+        public static void Dispose(Form form)
+        {
+            FieldInfo complete = form.GetType().GetField("complete", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (complete != null)
+                complete.SetValue(form, true);
+            form.Dispose();
+            Pump(50);
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static void ClickNext(Form wizard)
+        {
+            Call(wizard, "nextButton_MouseClick", wizard, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
+        public static void Pump(int ms)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static bool WaitFor(Func<bool> condition, int ms = 20000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                if (condition())
+                    return true;
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+    }
+
+    /// <summary>Answers the message boxes the code shows, recording their captions.</summary>
+    sealed class MessageBoxAnswerer : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
+        public readonly System.Collections.Generic.List<string> Captions = new System.Collections.Generic.List<string>();
+
+        public MessageBoxAnswerer(string answer)
+        {
+            _timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    System.Windows.Forms.Button button = form.Controls.OfType<System.Windows.Forms.Button>()
+                        .FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+                    if (form.Modal && button != null)
+                    {
+                        Captions.Add(form.Text);
+                        button.PerformClick();
+                    }
+                }
+            };
+            _timer.Start();
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+        }
+    }
+}
