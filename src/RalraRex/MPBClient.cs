@@ -104,6 +104,8 @@ namespace RalraRex
                 using (Stream stream = request.GetRequestStream())
                     stream.Write(data, 0, data.Length);
             }
+            else if (method == "POST")
+                request.ContentLength = 0; // Mono sends no Content-Length otherwise, and is answered 411
             try
             {
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
