@@ -136,3 +136,48 @@ namespace SignupWizard.Tests
         }
     }
 }
+
+namespace SignupWizard.Tests
+{
+    /// <summary>The backup service stand-in, run in-process on the port of the tests' App.config.</summary>
+    static class Service
+    {
+        public const string Password = "secret1";
+        private static BackupService.Server _server;
+
+        /// <summary>Starts a fresh service holding the given accounts (password "secret1").</summary>
+        public static void Start(int clockOffsetMinutes = 0, params string[] accountsJson)
+        {
+            if (_server != null)
+                _server.Stop();
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "[" + string.Join(",", accountsJson) + "]");
+            _server = new BackupService.Server(new Uri(MPBClient.serviceUrl).Port, file, clockOffsetMinutes);
+            _server.Start();
+        }
+
+        public static string Account(string email, bool trial = true, long licence = 0)
+        {
+            return "{\"email\":\"" + email + "\",\"name\":\"Test User\",\"password_md5\":\"" + EvveLio.Utilities.Hash.MD5(Password)
+                   + "\",\"is_trial\":" + (trial ? "true" : "false") + ",\"licence_id\":" + licence + "}";
+        }
+
+        public static BackupService.Account Find(string email)
+        {
+            return _server.GetState().accounts.Single(a => a.email == email);
+        }
+
+        /// <summary>The names of the device-debug items the account's devices sent, in order.</summary>
+        public static string[] DebugItems(string email)
+        {
+            return Find(email).devices.SelectMany(d => d.debug_items).Select(i => i.name + (string.IsNullOrEmpty(i.value) ? "" : "=" + i.value)).ToArray();
+        }
+
+        /// <summary>Logs the client in as the account, as the wizard's login does.</summary>
+        public static void LogIn(string email)
+        {
+            var response = new MPBClient().login(email, EvveLio.Utilities.Hash.MD5(Password), "host", "machine", 1);
+            RalraRex.V2.SetupUtils.updatePostLoginDefaultSettings(response.user_id, email, email, "machine", "host", response.device_id);
+        }
+    }
+}
