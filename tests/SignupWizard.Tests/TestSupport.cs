@@ -162,6 +162,11 @@ namespace SignupWizard.Tests
                    + "\",\"is_trial\":" + (trial ? "true" : "false") + ",\"licence_id\":" + licence + "}";
         }
 
+        public static System.Collections.Generic.List<BackupService.Account> Accounts()
+        {
+            return _server.GetState().accounts;
+        }
+
         public static BackupService.Account Find(string email)
         {
             return _server.GetState().accounts.Single(a => a.email == email);
@@ -178,6 +183,67 @@ namespace SignupWizard.Tests
         {
             var response = new MPBClient().login(email, EvveLio.Utilities.Hash.MD5(Password), "host", "machine", 1);
             RalraRex.V2.SetupUtils.updatePostLoginDefaultSettings(response.user_id, email, email, "machine", "host", response.device_id);
+        }
+    }
+}
+
+namespace SignupWizard.Tests
+{
+    /// <summary>The Windows Explorer and main-application stand-ins built beside the tests.</summary>
+    static class Stubs
+    {
+        /// <summary>Where SetupUtils starts the main application: beside the running program,
+        /// which here is the test host.</summary>
+        private static string MainApplication
+        {
+            get { return Path.Combine(Application.StartupPath, "Safekeep Online.exe"); }
+        }
+
+        public static string MainApplicationLog
+        {
+            get { return MainApplication + ".args.log"; }
+        }
+
+        /// <summary>The arguments the main-application stand-in was last started with.</summary>
+        public static string MainApplicationArguments()
+        {
+            string line = File.ReadAllLines(MainApplicationLog).Last();
+            return line.Substring(line.IndexOf(' ') + 1);
+        }
+
+        /// <summary>Runs an explorer stand-in for the using block, unless one runs already.</summary>
+        public static IDisposable Explorer()
+        {
+            File.Delete(MainApplicationLog);
+            File.Copy(Path.Combine(SystemInfo.getAppPath(), "Safekeep Online.exe"), MainApplication, true);
+            Process explorer = Process.GetProcessesByName("explorer").Length > 0 ? null : Process.Start(Path.Combine(SystemInfo.getAppPath(), "explorer"));
+            return new Stop(() =>
+            {
+                StopMainApplication();
+                File.Delete(MainApplication);
+                if (explorer != null)
+                    explorer.Kill();
+            });
+        }
+
+        public static void StopMainApplication()
+        {
+            InstMgr.InstallManagement.KillApp("Safekeep Online");
+        }
+
+        private sealed class Stop : IDisposable
+        {
+            private readonly Action _action;
+
+            public Stop(Action action)
+            {
+                _action = action;
+            }
+
+            public void Dispose()
+            {
+                _action();
+            }
         }
     }
 }
