@@ -9,7 +9,7 @@ prog=$1
 case "$prog" in
     SignupWizard) app="Safekeep Online" ;;
     SignupWizard_BeltaFen) app="BeltaFen" ;;
-    SoldaTro) app="SoldaTro" ;;
+    SoldaTro) app="SoldaTro" ;; # the wizard itself is built as SoldaTroSetup.exe
     *) echo "usage: $0 SignupWizard|SignupWizard_BeltaFen|SoldaTro [args...]" >&2; exit 2 ;;
 esac
 shift
@@ -18,6 +18,7 @@ root=$(cd "$(dirname "$0")/.." && pwd)
 stubs=$root/stubs
 dir=$root/src/$prog/bin/Debug
 exe=$dir/$prog.exe
+[ "$prog" = SoldaTro ] && exe=$dir/SoldaTroSetup.exe
 service=$stubs/BackupService/bin/Debug/BackupService.exe
 
 if [ ! -f "$exe" ] || { [ -f "$stubs/BackupService/BackupService.csproj" ] && [ ! -f "$service" ]; }; then
@@ -34,17 +35,6 @@ compile() { # output source [gcc options]
 compile "$stubs/bin/explorer" "$stubs/explorer/explorer.c"
 compile "$stubs/bin/mainapp" "$stubs/mainapp/mainapp.c"
 compile "$stubs/bin/libkernel32.so" "$stubs/kernel32/kernel32.c" -shared -fPIC
-
-# When the main application has the program's own file name (SoldaTro), run the program from a
-# copy of its folder under another name, so that "<app>.exe" there can be the stand-in.
-if [ "$app" = "$prog" ]; then
-    run=$stubs/bin/run/$prog
-    mkdir -p "$run" && rm -f "$run/$app.exe" && cp -r "$dir"/. "$run"/ || exit 1
-    mv -f "$run/$prog.exe" "$run/$prog.wizard.exe" || exit 1
-    mv -f "$run/$prog.exe.config" "$run/$prog.wizard.exe.config" || exit 1
-    dir=$run
-    exe=$run/$prog.wizard.exe
-fi
 
 # Put a stand-in beside the program when missing or older (rm first: an old copy may still run).
 place() { # source destination
@@ -82,6 +72,8 @@ fi
 
 export MONO_IOMAP=all
 export USERPROFILE=${USERPROFILE:-$HOME}
+export userprofile=$USERPROFILE # the wizard reads %userprofile%, and Linux names are case-sensitive
+export SETSYSTEMTIME_LOG=${SETSYSTEMTIME_LOG:-$dir/SetSystemTime.log}
 export LANG=${LANG:-en_US.UTF-8}
 
 if [ -n "$DISPLAY" ]; then
