@@ -221,6 +221,7 @@ namespace SignupWizard.Tests
             {
                 StopMainApplication();
                 File.Delete(MainApplication);
+                File.Delete(MainApplicationLog);
                 if (explorer != null)
                     explorer.Kill();
             });
