@@ -2,8 +2,8 @@
  * STAND-IN for Windows' Task Scheduler and the TaskScheduler package that wraps it (its TaskService
  * fails under Mono). It holds only the members SetupUtils.startApplication calls. Registered tasks
  * live in memory for the life of the process; RunEx starts the program of each of the task's
- * ExecActions, as the real scheduler would start it in the user's session. Triggers and settings
- * are kept but never fire on their own.
+ * ExecActions, as the real scheduler would start it in the user's session. Triggers are
+ * accepted but never fire on their own.
  */
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,8 @@ using System.Diagnostics;
 
 namespace Microsoft.Win32.TaskScheduler
 {
-    public enum TaskRunFlags { NoFlags = 0, AsSelf = 1, IgnoreConstraints = 2, UseSessionId = 4, UserSID = 8 }
+    [Flags]
+    public enum TaskRunFlags { IgnoreConstraints = 2 }
 
     [Flags]
     public enum MonthsOfTheYear { AllMonths = 0xFFF }
@@ -42,7 +43,7 @@ namespace Microsoft.Win32.TaskScheduler
 
         public Task RegisterTaskDefinition(string path, TaskDefinition definition)
         {
-            Task task = new Task(path, definition);
+            Task task = new Task(definition);
             lock (TaskService.Registered)
                 TaskService.Registered[path] = task;
             return task;
@@ -87,25 +88,16 @@ namespace Microsoft.Win32.TaskScheduler
 
     public class MonthlyTrigger : Trigger
     {
-        public MonthlyTrigger(int dayOfMonth, MonthsOfTheYear months)
-        {
-            DaysOfMonth = new[] { dayOfMonth };
-            MonthsOfYear = months;
-        }
-
-        public int[] DaysOfMonth { get; }
-        public MonthsOfTheYear MonthsOfYear { get; }
+        public MonthlyTrigger(int dayOfMonth, MonthsOfTheYear months) { }
     }
 
     public class Task
     {
-        internal Task(string name, TaskDefinition definition)
+        internal Task(TaskDefinition definition)
         {
-            Name = name;
             Definition = definition;
         }
 
-        public string Name { get; }
         public TaskDefinition Definition { get; }
 
         /// <summary>Starts every ExecAction's program now; a program that cannot start throws.</summary>

@@ -6,7 +6,6 @@ namespace EvveLio.Request
     public class GridError
     {
         public string message;
-        public int code;
     }
 
     public class GridException : Exception

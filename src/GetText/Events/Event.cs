@@ -22,11 +22,6 @@ namespace GetText.Events
             return new Event((e == null ? null : e._handlers) + handler);
         }
 
-        public static Event operator -(Event e, EventHandler handler)
-        {
-            return new Event((e == null ? null : e._handlers) - handler);
-        }
-
         public void Raise(object sender, EventArgs args)
         {
             EventHandler handlers = _handlers;

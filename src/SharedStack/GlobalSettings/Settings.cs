@@ -50,7 +50,6 @@ namespace SharedStack.GlobalSettings
 
         public class Setting
         {
-            public SettingKey key;
             public string value;
         }
 
@@ -74,7 +73,7 @@ namespace SharedStack.GlobalSettings
         public static Setting GetSetting(SettingKey key)
         {
             object value = DB.globalDb.scalar("SELECT value FROM settings WHERE name = @p0", key.ToString());
-            return new Setting { key = key, value = value as string ?? "" };
+            return new Setting { value = value as string ?? "" };
         }
 
         public static CachedSettings cachedSettings

@@ -14,7 +14,6 @@ namespace RalraRex.V2.Panels
         public event EventHandler ShowLoginRequest;
 
         public LanguagePopupSelector languagePopupSelector;
-        public PPISignupDetailsPanel detailsPanel;
         public CreateAccountPanel createAccountPanel;
 
         public PPICreateAccountPanel()
@@ -23,7 +22,7 @@ namespace RalraRex.V2.Panels
             languagePopupSelector = new LanguagePopupSelector { Visible = false, Dock = DockStyle.Right };
             FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28, FlowDirection = FlowDirection.RightToLeft, BackColor = Color.Transparent };
             top.Controls.Add(languagePopupSelector);
-            detailsPanel = new PPISignupDetailsPanel { Dock = DockStyle.Top };
+            PPISignupDetailsPanel detailsPanel = new PPISignupDetailsPanel { Dock = DockStyle.Top };
             createAccountPanel = new CreateAccountPanel { Dock = DockStyle.Fill };
             createAccountPanel.AccountCreated += (s, e) => { if (AccountCreated != null) AccountCreated(this, e); };
             createAccountPanel.ShowLoginRequest += (s, e) => { if (ShowLoginRequest != null) ShowLoginRequest(this, e); };
