@@ -44,8 +44,6 @@ namespace InstMgr
             try
             {
                 string library = Path.Combine(SystemInfo.getAppPath(), ShellExtensionLibrary);
-                if (!File.Exists(library))
-                    throw new FileNotFoundException("No shell extension library", library);
                 using (Process regsvr = Process.Start(new ProcessStartInfo("regsvr32", "/s \"" + library + "\"") { UseShellExecute = false }))
                 {
                     regsvr.WaitForExit(30000);

@@ -84,7 +84,7 @@ namespace RalraRex
         private static void saveCredentials(string token)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(credentialsPath));
-            File.WriteAllText(credentialsPath, token ?? "");
+            File.WriteAllText(credentialsPath, token);
             File.WriteAllText(credentialsTimePath, DateTime.UtcNow.ToString("o"));
         }
 

@@ -101,9 +101,9 @@ namespace SignupWizard.Tests
             using (Stubs.Explorer())
             {
                 var wizard = Ui.OpenWizard(false);
-                PPICreateAccountPanel ppi = Ui.Find<PPICreateAccountPanel>(wizard, "ppiCreateAccountPanel1");
-                Fill(ppi.createAccountPanel, "Ppi User", "ppi@example.com", "pass123");
-                Ui.Call(ppi.createAccountPanel, "createAccountButton_MouseClick", ppi, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                CreateAccountPanel panel = Ui.Find<CreateAccountPanel>(Ui.Find<PPICreateAccountPanel>(wizard, "ppiCreateAccountPanel1"), "createAccountPanel");
+                Fill(panel, "Ppi User", "ppi@example.com", "pass123");
+                Ui.Call(panel, "createAccountButton_MouseClick", panel, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 Assert.True(Ui.WaitFor(() => Ui.Find<Control>(wizard, "progressPanel").Visible));
                 Assert.True(Ui.WaitFor(() => wizard.IsDisposed, 60000), "the wizard closes once the main application started");
                 Assert.Equal("windowlaunch", Stubs.MainApplicationArguments());

@@ -15,7 +15,7 @@ namespace EvveLio.Utilities
             using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
             {
                 StringBuilder hex = new StringBuilder();
-                foreach (byte b in md5.ComputeHash(encoding.GetBytes(text ?? "")))
+                foreach (byte b in md5.ComputeHash(encoding.GetBytes(text)))
                     hex.Append(b.ToString("x2"));
                 return hex.ToString();
             }

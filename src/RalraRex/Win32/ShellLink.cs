@@ -47,7 +47,7 @@ namespace RalraRex.Win32
                 w.Write((ushort)0); w.Write(0); w.Write(0);
 
                 // LinkInfo: a VolumeID (fixed drive, no label), LocalBasePath, empty CommonPathSuffix
-                byte[] basePath = Encoding.Default.GetBytes(Target ?? "");
+                byte[] basePath = Encoding.Default.GetBytes(Target);
                 const int headerSize = 0x1C, volumeIdSize = 0x11;
                 int size = headerSize + volumeIdSize + basePath.Length + 1 + 1;
                 w.Write(size);

@@ -12,7 +12,7 @@ namespace RalraRex.AppMenu.Data
 
         public static void SetValue(KVKey key, string value)
         {
-            DB.globalDb.execute("INSERT OR REPLACE INTO kv_store (key, value) VALUES (@p0, @p1)", key.ToString(), value ?? "");
+            DB.globalDb.execute("INSERT OR REPLACE INTO kv_store (key, value) VALUES (@p0, @p1)", key.ToString(), value);
         }
     }
 }

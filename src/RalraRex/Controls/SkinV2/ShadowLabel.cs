@@ -25,7 +25,7 @@ namespace RalraRex.Controls.SkinV2
         public string text
         {
             get { return _text; }
-            set { _text = value ?? ""; Text = _text; fitSize(); Invalidate(); }
+            set { _text = value; Text = _text; fitSize(); Invalidate(); }
         }
 
         public ContentAlignment textAlignment { get; set; }

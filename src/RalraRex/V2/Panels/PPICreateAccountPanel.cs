@@ -14,7 +14,6 @@ namespace RalraRex.V2.Panels
         public event EventHandler ShowLoginRequest;
 
         public LanguagePopupSelector languagePopupSelector;
-        public CreateAccountPanel createAccountPanel;
 
         public PPICreateAccountPanel()
         {
@@ -23,7 +22,7 @@ namespace RalraRex.V2.Panels
             FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28, FlowDirection = FlowDirection.RightToLeft, BackColor = Color.Transparent };
             top.Controls.Add(languagePopupSelector);
             PPISignupDetailsPanel detailsPanel = new PPISignupDetailsPanel { Dock = DockStyle.Top };
-            createAccountPanel = new CreateAccountPanel { Dock = DockStyle.Fill };
+            CreateAccountPanel createAccountPanel = new CreateAccountPanel { Name = "createAccountPanel", Dock = DockStyle.Fill };
             createAccountPanel.AccountCreated += (s, e) => { if (AccountCreated != null) AccountCreated(this, e); };
             createAccountPanel.ShowLoginRequest += (s, e) => { if (ShowLoginRequest != null) ShowLoginRequest(this, e); };
             Controls.Add(createAccountPanel);
