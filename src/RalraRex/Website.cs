@@ -28,7 +28,7 @@ namespace RalraRex
 
         public static void LaunchWebsiteAsync(long partnerId, string page)
         {
-            new Thread(() => LaunchWebsite(partnerId, page)) { IsBackground = true }.Start();
+            new Thread(() => LaunchWebsite(partnerId, page)).Start(); // a foreground thread: the process waits for it at exit
         }
     }
 }

@@ -1,9 +1,10 @@
 /*
  * STAND-IN for the backup service that src/RalraRex/MPBClient.cs talks to, on
- * http://127.0.0.1:<port>/. It keeps, in memory, the accounts (email, MD5 of the password, name,
- * partner id, affiliate code, tid, trial and free flags, licence id), each account's devices (one
- * per machine guid) with the device-debug items received from them, and the tokens it gave out at
- * login and signup. It answers POST login, signup, device_debug and upgrade_free, GET exclusions
+ * http://127.0.0.1:<port>/. It keeps the accounts (email, MD5 of the password, name, partner id,
+ * affiliate code, tid, trial and free flags, licence id), each account's devices (one per machine
+ * guid) with the device-debug items received from them, and the tokens it gave out at login and
+ * signup (its sign-ins). With a state file it starts from the state saved there and writes the
+ * whole state back after each change, so accounts and sign-ins outlive a restart. It answers POST login, signup, device_debug and upgrade_free, GET exclusions
  * (a fixed list) and settings/<group> (from the account's state) as the client expects, and
  * GET state with the whole state. Errors answer {"error":{"message":...,"code":<HTTP status>}}.
  * Its clock can be shifted so that login answers a time that differs from the machine's.
@@ -25,6 +26,14 @@ namespace BackupService
     public class State
     {
         public List<Account> accounts = new List<Account>();
+        /// <summary>Each token given out at login or signup, with the account and device it signs in.</summary>
+        public Dictionary<string, SignIn> sign_ins = new Dictionary<string, SignIn>();
+    }
+
+    public class SignIn
+    {
+        public long user_id;
+        public string device_id;
     }
 
     public class Account
@@ -71,7 +80,6 @@ namespace BackupService
         private readonly int clockOffsetMinutes;
         private readonly string statePath;
         private readonly State state = new State();
-        private readonly Dictionary<string, Session> sessions = new Dictionary<string, Session>();
         private Thread thread;
         private volatile bool stopping;
 
@@ -87,12 +95,16 @@ namespace BackupService
             public ServiceError(int status, string message) : base(message) { Status = status; }
         }
 
-        /// <summary>accountsPath: a JSON list of accounts, or a saved state, to start with (or null).
-        /// statePath: where to write the whole state after each change (or null).</summary>
+        /// <summary>accountsPath: a JSON list of accounts, or a saved state, to add (or null); an account
+        /// whose email the state holds already is left out.
+        /// statePath: the state to start from when the file exists, and where to write the whole state
+        /// after each change (or null).</summary>
         public Server(int port, string accountsPath, int clockOffsetMinutes, string statePath = null)
         {
             this.clockOffsetMinutes = clockOffsetMinutes;
             this.statePath = statePath;
+            if (statePath != null && File.Exists(statePath))
+                state = JsonConvert.DeserializeObject<State>(File.ReadAllText(statePath), readSettings);
             if (accountsPath != null)
             {
                 JToken loaded = JsonConvert.DeserializeObject<JToken>(File.ReadAllText(accountsPath), readSettings);
@@ -100,6 +112,8 @@ namespace BackupService
                 foreach (Account account in list.ToObject<List<Account>>(jsonReader))
                 {
                     account.email = normalize(account.email);
+                    if (findAccount(account.email) != null)
+                        continue;
                     if (account.user_id == 0)
                         account.user_id = nextUserId();
                     state.accounts.Add(account);
@@ -255,7 +269,7 @@ namespace BackupService
             }
             device.host_name = hostName;
             string token = Guid.NewGuid().ToString("N");
-            sessions[token] = new Session { account = account, device = device };
+            state.sign_ins[token] = new SignIn { user_id = account.user_id, device_id = device.device_id };
             save();
             DateTime now = DateTime.UtcNow.AddMinutes(clockOffsetMinutes);
             return new { user_id = account.user_id, device_id = device.device_id, datetime = now, token };
@@ -281,10 +295,11 @@ namespace BackupService
 
         private Session loggedIn(string token)
         {
-            Session session;
-            if (token == null || !sessions.TryGetValue(token, out session))
+            SignIn signIn;
+            if (token == null || !state.sign_ins.TryGetValue(token, out signIn))
                 throw new ServiceError(401, "Not logged in");
-            return session;
+            Account account = state.accounts.Find(a => a.user_id == signIn.user_id);
+            return new Session { account = account, device = account.devices.Find(d => d.device_id == signIn.device_id) };
         }
 
         private Account findAccount(string email)
