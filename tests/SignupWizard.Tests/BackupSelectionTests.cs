@@ -88,21 +88,32 @@ namespace SignupWizard.Tests
         {
             Ui.Reset();
             Settings.SetValue(Settings.SettingKey.selectionMode, "manual");
+            int selectorsOpened = 0;
             using (Form host = new Form())
+            using (var selectorCloser = new System.Windows.Forms.Timer { Interval = 100 })
             {
+                // a selector opened by mistake is counted and closed, so that it fails the test instead of hanging it
+                selectorCloser.Tick += (s, e) =>
+                {
+                    foreach (BackupSelectionForm selector in Application.OpenForms.OfType<BackupSelectionForm>().ToList())
+                    {
+                        selectorsOpened++;
+                        selector.Close();
+                    }
+                };
+                selectorCloser.Start();
                 BackupSelectionPanel panel = new BackupSelectionPanel();
                 host.Controls.Add(panel);
                 host.Show();
                 Ui.Pump(100);
                 Assert.Equal("manual", panel.getSelectionMode());
-                Assert.False(panel.clickedManualSelection);
 
                 Ui.Call(panel, "autoSelectionLabel_MouseClick", panel, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 Ui.Pump(300);
                 Assert.Equal("auto", panel.getSelectionMode());
-                Assert.False(panel.clickedManualSelection);
                 Assert.False(Ui.Find<Control>(panel, "editSelectionButton").Enabled);
             }
+            Assert.Equal(0, selectorsOpened);
         }
     }
 }

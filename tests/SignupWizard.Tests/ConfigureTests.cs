@@ -1,53 +1,79 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
+using System.Windows.Forms;
 using RalraRex.DatabaseV2;
-using RalraRex.V2;
+using RalraRex.Models;
 using SharedStack.GlobalSettings;
 using Xunit;
 
 namespace SignupWizard.Tests
 {
+    /// <summary>Next on the backup selection view configures the client and starts the main application.</summary>
     public class ConfigureTests
     {
-        private static List<Tuple<string, float>> Configure(string selectionMode)
+        private static readonly string DesktopLink = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "Sync Folder.lnk");
+
+        /// <summary>Logs in through the wizard and presses Next on the backup selection view.</summary>
+        private static void LogInAndConfigure(string email)
         {
-            var progress = new List<Tuple<string, float>>();
-            var complete = new System.Threading.ManualResetEvent(false);
-            SetupUtils.configureAsync((d, p) => { lock (progress) progress.Add(Tuple.Create(d, p)); }, () => complete.Set(),
-                                      selectionMode, false, true, DateTime.UtcNow, true);
-            Assert.True(complete.WaitOne(60000));
-            return progress;
+            using (Stubs.Explorer())
+            {
+                var wizard = Ui.OpenWizard(false);
+                try
+                {
+                    LoginTests.Type(wizard, email, Service.Password);
+                    Assert.True(Ui.WaitFor(() => Ui.Find<Control>(wizard, "backupSelectionPanel1").Visible));
+                    Ui.ClickNext(wizard);
+                    Assert.True(Ui.WaitFor(() => Ui.Find<Control>(wizard, "progressPanel").Visible));
+                    Assert.True(Ui.WaitFor(() => wizard.IsDisposed, 60000), "the wizard completes once the main application started");
+                    Assert.Equal("windowlaunch", Stubs.MainApplicationArguments());
+                }
+                finally
+                {
+                    Ui.Close(wizard);
+                }
+            }
         }
 
         [Fact]
-        public void Configure_reports_each_step_and_stores_the_client_setup()
+        public void Custom_selection_configures_the_client_and_keeps_the_saved_selection()
         {
             Ui.Reset();
             string profile = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "profile-" + Guid.NewGuid().ToString("N"))).FullName;
+            string userProfile = Environment.GetEnvironmentVariable("userprofile");
             Environment.SetEnvironmentVariable("userprofile", profile);
+            File.Delete(DesktopLink);
             Service.Start(0, Service.Account("trial@example.com"));
-            Service.LogIn("trial@example.com");
+            Settings.SetValue(Settings.SettingKey.selectionMode, "manual");
+            using (var saved = new FileBrowserStatePersistence())
+            {
+                saved.setDirCheckState(profile, true);
+                StatePersistence.setStatePersistence(saved);
+            }
             DB.globalDb.execute("INSERT INTO file_journal (path) VALUES (@p0)", "/old/file");
+            try
+            {
+                LogInAndConfigure("trial@example.com");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("userprofile", userProfile);
+            }
 
-            var progress = Configure("manual");
-
-            Assert.Equal(new[] { "Retrieving settings from Safekeep Online servers", "Creating Safekeep Online SyncFolder",
-                                 "Configuring the Safekeep Online background service", "Configuring Safekeep Online Windows menu integration",
-                                 "Starting the Safekeep Online user interface", "Done" }, progress.Select(p => p.Item1).Distinct());
-            Assert.Equal(new[] { 0f, 0.2f, 0.3f, 0.4f, 0.5f, 0.66f, 0.8f, 0.9f, 1f }, progress.Select(p => p.Item2));
-            Assert.Equal(new[] { "wiz_selection=manual", "wiz_got_settings", "wiz_persisted_selection", "wiz_clear_journal", "wiz_created_syncfolder",
-                                 "wiz_configured_service", "wiz_registered_shellextensions", "wiz_started_application" },
+            Assert.Equal(new[] { "wiz_logged_in", "wiz_selection=manual", "wiz_got_settings", "wiz_persisted_selection", "wiz_clear_journal",
+                                 "wiz_created_syncfolder", "wiz_configured_service", "wiz_registered_shellextensions", "wiz_started_application" },
                          Service.DebugItems("trial@example.com"));
             Assert.Equal("manual", Settings.GetSetting(Settings.SettingKey.BackupSelectionMode).value);
+            var selection = StatePersistence.getStatePersistence();
+            Assert.True(selection.getDirCheckState(profile));
+            Assert.False(selection.getDirCheckState(Environment.GetFolderPath(Environment.SpecialFolder.Personal)));
             Assert.Equal("5", Settings.GetSetting(Settings.SettingKey.fileSizeLimit).value);
             Assert.Equal(BackupService.Server.DefaultExclusions, Settings.GetSetting(Settings.SettingKey.excludedFileExtension).value);
             Assert.Equal(0L, DB.globalDb.scalar("SELECT COUNT(*) FROM file_journal"));
             string syncFolder = profile + "\\SyncFolder";
             Assert.Equal(syncFolder, Settings.GetSetting(Settings.SettingKey.SyncFolderPath).value);
             Assert.True(File.Exists(Path.Combine(syncFolder, "Safekeep Online Quick Start Guide.pdf")));
-            Assert.True(File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), "Sync Folder.lnk")));
+            Assert.True(File.Exists(DesktopLink));
         }
 
         [Fact]
@@ -55,8 +81,7 @@ namespace SignupWizard.Tests
         {
             Ui.Reset();
             Service.Start(0, Service.Account("paid@example.com", false, 7));
-            Service.LogIn("paid@example.com");
-            Configure("");
+            LogInAndConfigure("paid@example.com");
 
             Assert.Equal("auto", Settings.GetSetting(Settings.SettingKey.selectionMode).value);
             Assert.Equal("500", Settings.GetSetting(Settings.SettingKey.fileSizeLimit).value);
@@ -67,7 +92,7 @@ namespace SignupWizard.Tests
 
             // a limit stored earlier is kept
             Settings.SetValue(Settings.SettingKey.fileSizeLimit, "42");
-            Configure("auto");
+            LogInAndConfigure("paid@example.com");
             Assert.Equal("42", Settings.GetSetting(Settings.SettingKey.fileSizeLimit).value);
         }
     }

@@ -36,7 +36,7 @@ namespace SignupWizard.Tests
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
                 L.SetLanguage(new CultureInfo("en-US"));
             }
         }

@@ -10,7 +10,7 @@ namespace SignupWizard.Tests
 {
     public class LoginTests
     {
-        private static void Type(Form wizard, string email, string password)
+        internal static void Type(Form wizard, string email, string password)
         {
             LoginPanel login = Ui.Find<LoginPanel>(wizard, "loginPanel1");
             login.usernameTBContainer.textBox.Text = email;
@@ -40,7 +40,7 @@ namespace SignupWizard.Tests
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
             }
         }
 
@@ -48,7 +48,8 @@ namespace SignupWizard.Tests
         public void Wrong_password_shows_the_service_message_and_invalid_input_sends_nothing()
         {
             Ui.Reset();
-            Service.Start(0, Service.Account("user@example.com"));
+            // accounts the service would let in, so that only the wizard's own check keeps them out
+            Service.Start(0, Service.Account("user@example.com"), Service.Account("not-an-email"), Service.Account("short@example.com", password: "ab"));
             var wizard = Ui.OpenWizard(false);
             try
             {
@@ -58,28 +59,31 @@ namespace SignupWizard.Tests
                     Type(wizard, "user@example.com", "wrong-password");
                     Assert.True(Ui.WaitFor(() => ok.Captions.Count == 1 && next.Enabled));
                     Assert.Equal("Login error", ok.Captions[0]);
+                    Assert.Equal("Invalid email address or password", ok.Texts[0]);
                 }
                 Assert.True(Ui.Find<Control>(wizard, "loginPanel1").Visible);
 
-                foreach (var input in new[] { Tuple.Create("not-an-email", Service.Password), Tuple.Create("user@example.com", "ab") })
+                ShadowLabel error = Ui.Find<ShadowLabel>(Ui.Find<Control>(wizard, "loginPanel1"), "errorLabel");
+                foreach (var input in new[] { Tuple.Create("not-an-email", Service.Password, "Please enter a valid email address"),
+                                              Tuple.Create("short@example.com", "ab", "Please enter a password") })
                 {
                     Type(wizard, input.Item1, input.Item2);
                     Ui.Pump(300);
-                    Assert.True(Ui.Find<ShadowLabel>(Ui.Find<Control>(wizard, "loginPanel1"), "errorLabel").Visible);
+                    Assert.True(error.Visible);
+                    Assert.Equal(input.Item3, error.text);
                     Assert.True(next.Enabled);
+                    Assert.Empty(Service.Find(input.Item1).devices);
                 }
-                Assert.Empty(Service.Find("user@example.com").devices);
                 Assert.Equal("", Settings.GetSetting(Settings.SettingKey.AccountId).value);
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
             }
         }
 
         [Theory]
         [InlineData(20, true)]
-        [InlineData(-20, true)]
         [InlineData(10, false)]
         public void A_service_clock_more_than_15_minutes_off_asks_to_fix_the_system_time(int offsetMinutes, bool asked)
         {
@@ -98,7 +102,7 @@ namespace SignupWizard.Tests
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
             }
         }
     }

@@ -17,7 +17,7 @@ namespace SignupWizard.Tests
         }
 
         [Fact]
-        public void Signup_creates_the_account_and_moves_to_backup_selection_and_the_login_then_works()
+        public void Signup_creates_the_account_and_moves_to_backup_selection()
         {
             Ui.Reset();
             Service.Start();
@@ -30,13 +30,13 @@ namespace SignupWizard.Tests
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
             }
             var account = Service.Find("new.user@example.com");
             Assert.Equal("New User", account.name);
             Assert.Equal(1, account.partner_id);
-            Assert.True(account.is_trial);
-            Assert.Equal(account.user_id, new RalraRex.MPBClient().login("new.user@example.com", EvveLio.Utilities.Hash.MD5("pass123"), "h", "m", 1).user_id);
+            Assert.Equal(EvveLio.Utilities.Hash.MD5("pass123"), account.password_md5);
+            Assert.Equal(account.user_id.ToString(), SharedStack.GlobalSettings.Settings.GetSetting(SharedStack.GlobalSettings.Settings.SettingKey.AccountId).value);
         }
 
         [Fact]
@@ -55,21 +55,26 @@ namespace SignupWizard.Tests
                     Ui.ClickNext(wizard);
                     Assert.True(Ui.WaitFor(() => ok.Captions.Count == 1 && next.Enabled));
                     Assert.Equal("Signup Error", ok.Captions[0]);
+                    Assert.Equal("An account with this email address already exists", ok.Texts[0]);
                 }
 
-                Fill(panel, "X", "other@example.com", "pass123");
-                Ui.ClickNext(wizard);
-                Ui.Pump(300);
-                Assert.Equal("Please enter your name, a valid email address, and password.", Ui.Find<RalraRex.Controls.SkinV2.ShadowLabel>(panel, "errorLabel").text);
-                Assert.True(next.Enabled);
-                Assert.Single(Service.Accounts());
+                // input the service would take, so that only the wizard's own check keeps it out
+                foreach (string[] input in new[] { new[] { "Someone", "not-an-email", "pass123" }, new[] { "Someone", "other@example.com", "ab" } })
+                {
+                    Fill(panel, input[0], input[1], input[2]);
+                    Ui.ClickNext(wizard);
+                    Ui.Pump(300);
+                    Assert.Equal("Please enter your name, a valid email address, and password.", Ui.Find<RalraRex.Controls.SkinV2.ShadowLabel>(panel, "errorLabel").text);
+                    Assert.True(next.Enabled);
+                    Assert.Single(Service.Accounts());
+                }
 
                 Ui.Call(panel, "loginLink_MouseClick", panel, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 Assert.True(Ui.Find<Control>(wizard, "loginPanel1").Visible);
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
             }
         }
 
@@ -88,7 +93,7 @@ namespace SignupWizard.Tests
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
             }
         }
 

@@ -1,14 +1,12 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using RalraRex;
-using RalraRex.Brands;
-using RalraRex.Controls.SkinV2;
 using RalraRex.DatabaseV2;
 using RalraRex.Utilities;
 
@@ -19,21 +17,10 @@ namespace SignupWizard.Tests
     /// <summary>Drives the wizard's forms as a person would, on the test's own thread.</summary>
     static class Ui
     {
-        /// <summary>Sets Brand as SignupWizard's Main does and clears what earlier tests stored.</summary>
+        /// <summary>Runs SignupWizard's Main, which sets Brand, and clears what earlier tests stored.</summary>
         public static void Reset()
         {
-            Brand.appName = "Safekeep Online";
-            Brand.appExecutableName = "Safekeep Online";
-            Brand.partnerId = 1;
-            Brand.websiteUrl = "safekeep.example";
-            Brand.appIcon = SystemIcons.Application;
-            Brand.appLogo = new Bitmap(10, 10);
-            Brand.signupWizLeftLogo = new Bitmap(10, 10);
-            Brand.quickStartGuide = new byte[] { 37, 80, 68, 70 };
-            Brand.backupSelectionSubtitle = GetText.L._m("Please select how you would like to backup your computer");
-            Brand.nextButtonStyle = ButtonStyleFactory.getButtonStyle(ButtonStyleFactory.ButtonStyles.GreenBigSolidButton);
-            Brand.nextButtonForeColor = Color.White;
-            Brand.showNortonLogo = true;
+            Programs.Run("SignupWizard", Close);
             GetText.L.LocaleChanged = new GetText.Events.Event();
             foreach (string table in new[] { "settings", "kv_store", "file_browser_state", "file_journal" })
                 DB.globalDb.execute("DELETE FROM " + table);
@@ -57,14 +44,15 @@ namespace SignupWizard.Tests
             return wizard;
         }
 
-        /// <summary>Closes a wizard without the "Setup Incomplete" question.</summary>
-        public static void Dispose(Form form)
+        /// <summary>Closes a wizard, unless it closed already, without the "Setup Incomplete" question.</summary>
+        public static void Close(Form form)
         {
+            if (form.IsDisposed)
+                return;
             FieldInfo complete = form.GetType().GetField("complete", BindingFlags.NonPublic | BindingFlags.Instance);
             if (complete != null)
                 complete.SetValue(form, true);
-            form.Dispose();
-            Pump(50);
+            form.Close();
         }
 
         public static T Find<T>(Control root, string name) where T : Control
@@ -106,11 +94,53 @@ namespace SignupWizard.Tests
         }
     }
 
-    /// <summary>Answers the message boxes the code shows, recording their captions.</summary>
+    /// <summary>Runs a program's own Main on the test's thread, as its start command runs it.</summary>
+    static class Programs
+    {
+        /// <summary>Runs Main of the program's assembly with args; once a window of it shows, hands
+        /// that window to whileOpen (if given), which closes it or lets the program close it. A window
+        /// still open after a minute is closed and fails the test. Returns what Main returns (null for
+        /// a void Main).</summary>
+        public static object Run(string program, Action<Form> whileOpen, params string[] args)
+        {
+            ExceptionDispatchInfo failure = null;
+            Stopwatch watch = Stopwatch.StartNew();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !f.Modal);
+                    if (form == null || (whileOpen == null && watch.ElapsedMilliseconds < 60000))
+                        return;
+                    Action<Form> callback = whileOpen;
+                    whileOpen = null;
+                    try
+                    {
+                        if (callback == null)
+                            throw new TimeoutException(program + " still open after a minute");
+                        callback(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ExceptionDispatchInfo.Capture(ex);
+                        Ui.Close(form);
+                    }
+                };
+                timer.Start();
+                object result = Assembly.Load(program).EntryPoint.Invoke(null, new object[] { args });
+                if (failure != null)
+                    failure.Throw();
+                return result;
+            }
+        }
+    }
+
+    /// <summary>Answers the message boxes the code shows, recording their captions and texts.</summary>
     sealed class MessageBoxAnswerer : IDisposable
     {
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
         public readonly System.Collections.Generic.List<string> Captions = new System.Collections.Generic.List<string>();
+        public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
 
         public MessageBoxAnswerer(string answer)
         {
@@ -123,6 +153,7 @@ namespace SignupWizard.Tests
                     if (form.Modal && button != null)
                     {
                         Captions.Add(form.Text);
+                        Texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)); // Mono's message box
                         button.PerformClick();
                     }
                 }
@@ -143,6 +174,8 @@ namespace SignupWizard.Tests
     static class Service
     {
         public const string Password = "secret1";
+        private static readonly string AccountsPath = Path.Combine(Path.GetTempPath(), "test-service-accounts.json");
+        private static readonly string StatePath = Path.Combine(Path.GetTempPath(), "test-service-state.json");
         private static BackupService.Server _server;
 
         /// <summary>Starts a fresh service holding the given accounts (password "secret1").</summary>
@@ -150,15 +183,23 @@ namespace SignupWizard.Tests
         {
             if (_server != null)
                 _server.Stop();
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, "[" + string.Join(",", accountsJson) + "]");
-            _server = new BackupService.Server(new Uri(MPBClient.serviceUrl).Port, file, clockOffsetMinutes);
+            File.Delete(StatePath);
+            File.WriteAllText(AccountsPath, "[" + string.Join(",", accountsJson) + "]");
+            _server = new BackupService.Server(new Uri(MPBClient.serviceUrl).Port, AccountsPath, clockOffsetMinutes, StatePath);
             _server.Start();
         }
 
-        public static string Account(string email, bool trial = true, long licence = 0)
+        /// <summary>Stops the service and starts it again from the state it saved, as the start script does.</summary>
+        public static void Restart()
         {
-            return "{\"email\":\"" + email + "\",\"name\":\"Test User\",\"password_md5\":\"" + EvveLio.Utilities.Hash.MD5(Password)
+            _server.Stop();
+            _server = new BackupService.Server(new Uri(MPBClient.serviceUrl).Port, null, 0, StatePath);
+            _server.Start();
+        }
+
+        public static string Account(string email, bool trial = true, long licence = 0, string password = Password)
+        {
+            return "{\"email\":\"" + email + "\",\"name\":\"Test User\",\"password_md5\":\"" + EvveLio.Utilities.Hash.MD5(password)
                    + "\",\"is_trial\":" + (trial ? "true" : "false") + ",\"licence_id\":" + licence + "}";
         }
 
@@ -211,25 +252,23 @@ namespace SignupWizard.Tests
             return line.Substring(line.IndexOf(' ') + 1);
         }
 
-        /// <summary>Runs an explorer stand-in for the using block, unless one runs already.</summary>
+        /// <summary>Runs an explorer stand-in for the using block, unless one runs already, and
+        /// ends the main applications started within it.</summary>
         public static IDisposable Explorer()
         {
             File.Delete(MainApplicationLog);
             File.Copy(Path.Combine(SystemInfo.getAppPath(), "Safekeep Online.exe"), MainApplication, true);
+            int[] running = Process.GetProcessesByName("Safekeep Online").Select(p => p.Id).ToArray();
             Process explorer = Process.GetProcessesByName("explorer").Length > 0 ? null : Process.Start(Path.Combine(SystemInfo.getAppPath(), "explorer"));
             return new Stop(() =>
             {
-                StopMainApplication();
+                foreach (Process started in Process.GetProcessesByName("Safekeep Online").Where(p => !running.Contains(p.Id)))
+                    started.Kill();
                 File.Delete(MainApplication);
                 File.Delete(MainApplicationLog);
                 if (explorer != null)
                     explorer.Kill();
             });
-        }
-
-        public static void StopMainApplication()
-        {
-            InstMgr.InstallManagement.KillApp("Safekeep Online");
         }
 
         private sealed class Stop : IDisposable

