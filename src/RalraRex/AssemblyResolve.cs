@@ -23,10 +23,9 @@ namespace RalraRex
             foreach (KeyValuePair<string, string> kvp in dlls)
             {
                 Logger.logMessage(kvp.Key, Logger.LogFile.General);
-                // Matching uses Contains on the full display name, so "System.Data.SQLite.Linq"
-                // also matches the "System.Data.SQLite" entry, which comes first in the list and
-                // wins.
-                if (args.Name.Contains(kvp.Key))
+                // Matching compares the requested assembly's simple name with the key, so
+                // "System.Data.SQLite.Linq" finds its own entry, not "System.Data.SQLite".
+                if (new AssemblyName(args.Name).Name == kvp.Key)
                 {
                     string filename = Assembly.GetExecutingAssembly().Location;
                     filename = Path.GetDirectoryName(filename);

