@@ -111,6 +111,7 @@ namespace SignupWizard.Tests
                 Ui.Call(panel, "autoSelectionLabel_MouseClick", panel, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 Ui.Pump(300);
                 Assert.Equal("auto", panel.getSelectionMode());
+                Assert.Same(Ui.Find<Control>(panel, "autoSelectionOption"), panel.ActiveControl);
                 Assert.False(Ui.Find<Control>(panel, "editSelectionButton").Enabled);
             }
             Assert.Equal(0, selectorsOpened);

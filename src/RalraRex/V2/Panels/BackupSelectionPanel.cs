@@ -74,7 +74,7 @@ namespace RalraRex.V2.Panels
         }
         private void autoSelectionLabel_MouseClick(object sender, MouseEventArgs e)
         {
-            this.customSelectionOption.Select();
+            this.autoSelectionOption.Select();
             this.autoSelectionOption.Checked = true;
             this.editSelectionButton.Enabled = false;
         }
