@@ -69,6 +69,22 @@ namespace SignupWizard.Tests
                     Assert.Single(Service.Accounts());
                 }
 
+                var dropping = Service.DropConnections();
+                try
+                {
+                    using (var ok = new MessageBoxAnswerer("OK"))
+                    {
+                        Fill(panel, "Someone", "other@example.com", "pass123");
+                        Ui.ClickNext(wizard);
+                        Assert.True(Ui.WaitFor(() => ok.Captions.Count == 1 && next.Enabled));
+                        Assert.Equal("An error has occured while processing the request", ok.Texts[0]);
+                    }
+                }
+                finally
+                {
+                    dropping.Stop();
+                }
+
                 Ui.Call(panel, "loginLink_MouseClick", panel, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 Assert.True(Ui.Find<Control>(wizard, "loginPanel1").Visible);
             }

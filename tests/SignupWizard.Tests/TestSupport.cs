@@ -197,6 +197,21 @@ namespace SignupWizard.Tests
             _server.Start();
         }
 
+        /// <summary>Puts in the service's place a listener that closes each connection unanswered.</summary>
+        public static System.Net.Sockets.TcpListener DropConnections()
+        {
+            _server.Stop();
+            _server = null;
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, new Uri(MPBClient.serviceUrl).Port);
+            listener.Start();
+            new Thread(() =>
+            {
+                try { while (true) listener.AcceptTcpClient().Close(); }
+                catch (System.Net.Sockets.SocketException) { }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
         public static string Account(string email, bool trial = true, long licence = 0, string password = Password)
         {
             return "{\"email\":\"" + email + "\",\"name\":\"Test User\",\"password_md5\":\"" + EvveLio.Utilities.Hash.MD5(password)

@@ -340,6 +340,10 @@ namespace RalraRex.Uninstall
                     errorMessage =
                             "Please check your network connection and try again";
                 }
+                else
+                {
+                    errorMessage = "An error has occured while processing the request";
+                }
             }
             catch (Exception)
             {
