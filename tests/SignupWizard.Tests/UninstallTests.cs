@@ -55,6 +55,24 @@ namespace SignupWizard.Tests
         }
 
         [Fact]
+        public void A_failed_upgrade_shows_the_offer_again()
+        {
+            Ui.Reset();
+            Service.Start();
+            Settings.SetValue(Settings.SettingKey.AccountId, "7"); // an account the service has no sign-in for
+            using (var ok = new MessageBoxAnswerer("OK"))
+            {
+                Assert.Equal(1, Programs.Run("SignupWizard", offer =>
+                {
+                    Click(offer, "continueButton");
+                    Assert.True(Ui.WaitFor(() => ok.Captions.Count == 1 && Ui.Find<Control>(offer, "uninstallButton").Visible));
+                    Click(offer, "uninstallButton");
+                }, "uninstall"));
+                Assert.Equal(new[] { "Uninstall" }, ok.Captions);
+            }
+        }
+
+        [Fact]
         public void Free_offer_upgrades_the_stored_account_and_starts_the_main_application()
         {
             Ui.Reset();

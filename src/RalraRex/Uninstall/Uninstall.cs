@@ -200,7 +200,27 @@ namespace RalraRex.Uninstall{
             {
                 progressPanel1.setProgress(L._("Upgrading your {0} account to 1GB Free...",Brand.appName), 0.1F);
                 
-                client.upgradeToFreeAccount();
+                try
+                {
+                    client.upgradeToFreeAccount();
+                }
+                catch(Exception)
+                {
+                    //the offer is shown again, so that the user can retry or choose No Thanks
+                    try
+                    {
+                        this.Invoke(new MethodInvoker(delegate()
+                            {
+                                MessageBox.Show(this, L._("An error has occured, please try again"), L._("Uninstall"));
+                                initText();
+                                setView(VIEW.INITIAL);
+                                continueButton.Enabled = uninstallButton.Visible = true;
+                            }));
+                    }
+                    catch(Exception)
+                    {}
+                    return;
+                }
 
                 InstMgr.InstallManagement.KillApp(Brand.appName);
 
