@@ -44,10 +44,12 @@ namespace RalraRex.V2
             // set delay start
             try
             {
-                RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\services\RalraRex", true);
-                regkey.SetValue("DelayedAutoStart", 1);
-                regkey.SetValue("Start", 2);
-                regkey.Flush();
+                using (RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\services\RalraRex", true))
+                {
+                    regkey.SetValue("DelayedAutoStart", 1);
+                    regkey.SetValue("Start", 2);
+                    regkey.Flush();
+                }
             }
             catch (Exception e)
             {
@@ -85,6 +87,7 @@ namespace RalraRex.V2
             {
                 Utilities.Logger.logException(e, Utilities.Logger.LogFile.Wizard);
             }
+            service.Dispose();
         }
 
         public static void startApplication(bool setupCompleted, bool fromPopup, bool forceStartBackup = false)
