@@ -6,13 +6,11 @@ namespace RalraRex.V2.Panels
     using RalraRex.Controls.SkinV2;
     using RalraRex.V2;
     using GetText;
-    using GetText.Events;
     using SharedStack.GlobalSettings;
     using SharedStack.Utilities;
     using System;
     using System.ComponentModel;
     using System.Drawing;
-    using System.Runtime.InteropServices;
     using System.Windows.Forms;
 
     public class LoginPanel : FastDrawPictureBox
@@ -36,15 +34,14 @@ namespace RalraRex.V2.Panels
             this.InitializeComponent();
             this.initText();
             this.passwordTBContainer.textBox.UseSystemPasswordChar = true;
-            GetText.Events.Event locale1 = GetText.L.LocaleChanged;
-            GetText.L.LocaleChanged = locale1 + new EventHandler((s, e) => this.initText());
+            GetText.L.LocaleChanged += (s, e) => this.initText();
         }
 
         private void initText()
         {
-            this.usernameLabel.text = L._("Username / Email", new object[0]);
-            this.passwordLabel.text = L._("Password", new object[0]);
-            this.forgotPasswordLink.text = L._("Forgot your Password?", new object[0]);
+            this.usernameLabel.text = L._("Username / Email");
+            this.passwordLabel.text = L._("Password");
+            this.forgotPasswordLink.text = L._("Forgot your Password?");
         }
 
         private void InitializeComponent()
@@ -74,7 +71,7 @@ namespace RalraRex.V2.Panels
             this.tableLayoutPanel2.RowCount = 1;
             this.tableLayoutPanel2.RowStyles.Add(new RowStyle());
             this.tableLayoutPanel2.RowStyles.Add(new RowStyle(SizeType.Absolute, 201f));
-            this.tableLayoutPanel2.Size = new System.Drawing.Size(0x1fc, 0xc9);
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(508, 201);
             this.tableLayoutPanel2.TabIndex = 1;
             this.tableLayoutPanel1.Anchor = AnchorStyles.None;
             this.tableLayoutPanel1.AutoSize = true;
@@ -92,23 +89,23 @@ namespace RalraRex.V2.Panels
             this.tableLayoutPanel1.Controls.Add(this.passwordTBContainer, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.errorLabel, 0, 0);
             this.tableLayoutPanel1.DrawLines = false;
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(0x40, 0x27);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(64, 39);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 4;
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 20f));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(0x17b, 0x7b);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(379, 123);
             this.tableLayoutPanel1.TabIndex = 0;
             this.usernameTBContainer.Anchor = AnchorStyles.None;
             this.usernameTBContainer.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.usernameTBContainer.BackColor = Color.Transparent;
             this.usernameTBContainer.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.usernameTBContainer.Location = new System.Drawing.Point(0x86, 0x17);
+            this.usernameTBContainer.Location = new System.Drawing.Point(134, 23);
             this.usernameTBContainer.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
             this.usernameTBContainer.Name = "usernameTBContainer";
-            this.usernameTBContainer.Size = new System.Drawing.Size(0xd4, 0x22);
+            this.usernameTBContainer.Size = new System.Drawing.Size(212, 34);
             this.usernameTBContainer.TabIndex = 10;
             this.usernameTBContainer.enterKeyPressed += new EventHandler(this.usernameTBContainer_enterKeyPressed);
             this.usernameLabel.Anchor = AnchorStyles.Left;
@@ -117,12 +114,12 @@ namespace RalraRex.V2.Panels
             this.usernameLabel.BackColor = Color.Transparent;
             this.usernameLabel.drawShadow = true;
             this.usernameLabel.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.usernameLabel.ForeColor = Color.FromArgb(0x7a, 0x7c, 0x7d);
+            this.usernameLabel.ForeColor = Color.FromArgb(122, 124, 125);
             this.usernameLabel.gradientColor = SystemColors.ControlText;
-            this.usernameLabel.Location = new System.Drawing.Point(4, 0x1f);
+            this.usernameLabel.Location = new System.Drawing.Point(4, 31);
             this.usernameLabel.Margin = new System.Windows.Forms.Padding(4);
             this.usernameLabel.Name = "usernameLabel";
-            this.usernameLabel.Size = new System.Drawing.Size(0x74, 0x12);
+            this.usernameLabel.Size = new System.Drawing.Size(116, 18);
             this.usernameLabel.TabIndex = 0;
             this.usernameLabel.TabStop = false;
             this.usernameLabel.text = "Username / Email";
@@ -134,12 +131,12 @@ namespace RalraRex.V2.Panels
             this.passwordLabel.BackColor = Color.Transparent;
             this.passwordLabel.drawShadow = true;
             this.passwordLabel.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.passwordLabel.ForeColor = Color.FromArgb(0x7a, 0x7c, 0x7d);
+            this.passwordLabel.ForeColor = Color.FromArgb(122, 124, 125);
             this.passwordLabel.gradientColor = SystemColors.ControlText;
-            this.passwordLabel.Location = new System.Drawing.Point(4, 0x47);
+            this.passwordLabel.Location = new System.Drawing.Point(4, 71);
             this.passwordLabel.Margin = new System.Windows.Forms.Padding(4);
             this.passwordLabel.Name = "passwordLabel";
-            this.passwordLabel.Size = new System.Drawing.Size(0x45, 0x12);
+            this.passwordLabel.Size = new System.Drawing.Size(69, 18);
             this.passwordLabel.TabIndex = 1;
             this.passwordLabel.TabStop = false;
             this.passwordLabel.text = "Password";
@@ -152,25 +149,25 @@ namespace RalraRex.V2.Panels
             this.forgotPasswordLink.Cursor = Cursors.Hand;
             this.forgotPasswordLink.drawShadow = true;
             this.forgotPasswordLink.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Regular, GraphicsUnit.Pixel, 0);
-            this.forgotPasswordLink.ForeColor = Color.FromArgb(0x92, 0x92, 0x92);
+            this.forgotPasswordLink.ForeColor = Color.FromArgb(146, 146, 146);
             this.forgotPasswordLink.gradientColor = SystemColors.ControlText;
-            this.forgotPasswordLink.Location = new System.Drawing.Point(0xd1, 0x67);
+            this.forgotPasswordLink.Location = new System.Drawing.Point(209, 103);
             this.forgotPasswordLink.Name = "forgotPasswordLink";
-            this.forgotPasswordLink.Size = new System.Drawing.Size(0x89, 0x11);
+            this.forgotPasswordLink.Size = new System.Drawing.Size(137, 17);
             this.forgotPasswordLink.TabIndex = 5;
             this.forgotPasswordLink.TabStop = false;
             this.forgotPasswordLink.text = "Forgot your Password?";
             this.forgotPasswordLink.textAlignment = ContentAlignment.MiddleRight;
             this.forgotPasswordLink.useGradient = false;
-            this.forgotPasswordLink.MouseClick += new MouseEventHandler(this.shadowLabel3_MouseClick);
+            this.forgotPasswordLink.MouseClick += new MouseEventHandler(this.forgotPasswordLink_MouseClick);
             this.usernameValidArrow.Anchor = AnchorStyles.Left;
             this.usernameValidArrow.BackColor = Color.Transparent;
             this.usernameValidArrow.BackgroundImage = (Image) resources.GetObject("usernameValidArrow.BackgroundImage");
             this.usernameValidArrow.BackgroundImageLayout = ImageLayout.Center;
-            this.usernameValidArrow.Location = new System.Drawing.Point(0x160, 0x22);
+            this.usernameValidArrow.Location = new System.Drawing.Point(352, 34);
             this.usernameValidArrow.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
             this.usernameValidArrow.Name = "usernameValidArrow";
-            this.usernameValidArrow.Size = new System.Drawing.Size(0x11, 12);
+            this.usernameValidArrow.Size = new System.Drawing.Size(17, 12);
             this.usernameValidArrow.TabIndex = 7;
             this.usernameValidArrow.TabStop = false;
             this.usernameValidArrow.Visible = false;
@@ -178,10 +175,10 @@ namespace RalraRex.V2.Panels
             this.passwordValidArrow.BackColor = Color.Transparent;
             this.passwordValidArrow.BackgroundImage = (Image) resources.GetObject("passwordValidArrow.BackgroundImage");
             this.passwordValidArrow.BackgroundImageLayout = ImageLayout.Center;
-            this.passwordValidArrow.Location = new System.Drawing.Point(0x160, 0x4a);
+            this.passwordValidArrow.Location = new System.Drawing.Point(352, 74);
             this.passwordValidArrow.Margin = new System.Windows.Forms.Padding(3, 3, 0, 3);
             this.passwordValidArrow.Name = "passwordValidArrow";
-            this.passwordValidArrow.Size = new System.Drawing.Size(0x11, 12);
+            this.passwordValidArrow.Size = new System.Drawing.Size(17, 12);
             this.passwordValidArrow.TabIndex = 8;
             this.passwordValidArrow.TabStop = false;
             this.passwordValidArrow.Visible = false;
@@ -189,10 +186,10 @@ namespace RalraRex.V2.Panels
             this.passwordTBContainer.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.passwordTBContainer.BackColor = Color.Transparent;
             this.passwordTBContainer.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.passwordTBContainer.Location = new System.Drawing.Point(0x86, 0x3f);
+            this.passwordTBContainer.Location = new System.Drawing.Point(134, 63);
             this.passwordTBContainer.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
             this.passwordTBContainer.Name = "passwordTBContainer";
-            this.passwordTBContainer.Size = new System.Drawing.Size(0xd4, 0x22);
+            this.passwordTBContainer.Size = new System.Drawing.Size(212, 34);
             this.passwordTBContainer.TabIndex = 11;
             this.passwordTBContainer.enterKeyPressed += new EventHandler(this.passwordTBContainer_enterKeyPressed);
             this.errorLabel.Anchor = AnchorStyles.None;
@@ -203,7 +200,7 @@ namespace RalraRex.V2.Panels
             this.errorLabel.drawShadow = true;
             this.errorLabel.ForeColor = Color.Red;
             this.errorLabel.gradientColor = SystemColors.ControlText;
-            this.errorLabel.Location = new System.Drawing.Point(0x9f, 3);
+            this.errorLabel.Location = new System.Drawing.Point(159, 3);
             this.errorLabel.Name = "errorLabel";
             this.errorLabel.Size = new System.Drawing.Size(60, 14);
             this.errorLabel.TabIndex = 12;
@@ -216,7 +213,7 @@ namespace RalraRex.V2.Panels
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.tableLayoutPanel2);
             base.Name = "LoginPanel";
-            base.Size = new System.Drawing.Size(0x1fc, 0xc9);
+            base.Size = new System.Drawing.Size(508, 201);
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel2.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);
@@ -252,9 +249,9 @@ namespace RalraRex.V2.Panels
             this.errorLabel.Visible = false;
         }
 
-        private void shadowLabel3_MouseClick(object sender, MouseEventArgs e)
+        private void forgotPasswordLink_MouseClick(object sender, MouseEventArgs e)
         {
-            Website.LaunchWebsiteAsync((long) Brand.partnerId, "forgotten");
+            Website.LaunchWebsiteAsync(Brand.partnerId, "forgotten");
         }
 
         private void usernameTBContainer_enterKeyPressed(object sender, EventArgs e)
@@ -269,7 +266,6 @@ namespace RalraRex.V2.Panels
 
         public bool validate()
         {
-            bool flag;
             base.SuspendLayout();
             this.usernameTBContainer.textBox.Text = this.usernameTBContainer.textBox.Text.Trim();
             this.passwordTBContainer.textBox.Text = this.passwordTBContainer.textBox.Text.Trim();
@@ -281,7 +277,7 @@ namespace RalraRex.V2.Panels
             if (!Valid.email(this.usernameTBContainer.textBox.Text))
             {
                 err = true;
-                errorString = L._("Please enter a valid email address", new object[0]);
+                errorString = L._("Please enter a valid email address");
                 this.usernameValidArrow.Visible = true;
             }
             if (this.passwordTBContainer.textBox.Text.Length < 3)
@@ -290,25 +286,17 @@ namespace RalraRex.V2.Panels
                 this.passwordValidArrow.Visible = true;
                 if (!string.IsNullOrEmpty(errorString))
                 {
-                    errorString = L._("Please enter a valid email and password", new object[0]);
+                    errorString = L._("Please enter a valid email and password");
                 }
                 else
                 {
-                    errorString = L._("Please enter a password", new object[0]);
+                    errorString = L._("Please enter a password");
                 }
             }
             this.errorLabel.text = errorString;
             this.errorLabel.Visible = err;
             base.ResumeLayout();
-            if (err)
-            {
-                flag = false;
-            }
-            else
-            {
-                flag = true;
-            }
-            return flag;
+            return !err;
         }
 
         protected override void Dispose(bool disposing)
