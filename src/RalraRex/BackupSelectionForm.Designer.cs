@@ -57,8 +57,8 @@ namespace RalraRex
             this.Name = "BackupSelectionForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = " - Selection";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BackupSelectionForm_FormClosing);
+            this.Load += new System.EventHandler(this.BackupSelectionForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

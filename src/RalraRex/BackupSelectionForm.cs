@@ -18,7 +18,7 @@ namespace RalraRex
     public partial class BackupSelectionForm : Form
     {
         /// <summary>
-        /// Null until Form1_Load runs, and FormClosing reads it without a check.
+        /// Null until BackupSelectionForm_Load runs, and FormClosing reads it without a check.
         /// </summary>
         FileBrowserStatePersistence _statePersistence;
 
@@ -34,7 +34,7 @@ namespace RalraRex
 
         public BackupSelectionForm() : this(false) { }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void BackupSelectionForm_Load(object sender, EventArgs e)
         {
             Icon = Brand.appIcon;
             _statePersistence = StatePersistence.getStatePersistence();
@@ -47,7 +47,7 @@ namespace RalraRex
             btnSave.Text = L._("Save Changes");
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void BackupSelectionForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_statePersistence.changesMade)
             {
