@@ -172,7 +172,7 @@ namespace RalraRex.Uninstall
 
             string errorMessage = "";
 
-            bool isValid = false,
+            bool isInvalid = false,
                 isNameInvalid = false,
                 isEmailInvalid = false,
                 isPasswordInvalid = false;
@@ -180,21 +180,21 @@ namespace RalraRex.Uninstall
             //Do not allow lesser than 2 character name as our server rejects it & we do not want to go through the internet connection
             if (nameTBContainer.textBox.Text.Length < 2)
             {
-                isValid = true;
+                isInvalid = true;
                 isNameInvalid = true;
                 nameValidArrow.Visible = true;
             }
 
             if (!Valid.email(usernameTBContainer.textBox.Text))
             {
-                isValid = true;
+                isInvalid = true;
                 isEmailInvalid = true;
                 usernameValidArrow.Visible = true;
             }
 
             if (passwordTBContainer.textBox.Text.Length < 3)
             {
-                isValid = true;
+                isInvalid = true;
                 passwordValidArrow.Visible = true;
                 isPasswordInvalid = true;
             }
@@ -205,10 +205,10 @@ namespace RalraRex.Uninstall
             }
 
             errorLabel.text = errorMessage;
-            errorLabel.Visible = isValid;
+            errorLabel.Visible = isInvalid;
 
             ResumeLayout();
-            return !isValid;
+            return !isInvalid;
         }
 
         public void ResetForm()
