@@ -33,12 +33,12 @@ namespace SignupWizard_BeltaFen
 
             // Any argument equal to "frompopup" sets this, and matching is exact and
             // case-sensitive; repeats have no further effect.
-            bool fromUpdater = false;
+            bool fromPopup = false;
             foreach (string str in args)
             {
                 if (str == "frompopup")
                 {
-                    fromUpdater = true;
+                    fromPopup = true;
                 }
             }
 
@@ -51,7 +51,7 @@ namespace SignupWizard_BeltaFen
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(UnhandledExceptions.handleException);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new SignupWizardV2(fromUpdater));
+            Application.Run(new SignupWizardV2(fromPopup));
         }
         /// <summary>
         /// used to force to load required libraries from the internal app folder
