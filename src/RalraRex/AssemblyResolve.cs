@@ -42,8 +42,7 @@ namespace RalraRex
                     }
                     // LoadFrom throws if the file is missing, and that exception reaches the
                     // caller.
-                    Assembly a = System.Reflection.Assembly.LoadFrom(filename);
-                    return a;
+                    return Assembly.LoadFrom(filename);
                 }
             }
             // Returning null lets the runtime report the usual load failure for names not in the
