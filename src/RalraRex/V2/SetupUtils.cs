@@ -320,26 +320,26 @@ namespace RalraRex.V2
         /// </summary>
         public static void configure(object o)
         {
-            ConfigureAsyncParams tuple = (ConfigureAsyncParams)o;
+            ConfigureAsyncParams configureParams = (ConfigureAsyncParams)o;
             using (var mpbClient = new MPBClient())
             {
                 // get and store one time settings
                 string description = GetText.L._("Retrieving settings from {0} servers",Brands.Brand.appName);
-                tuple.progressCallback(description, 0f);
+                configureParams.progressCallback(description, 0f);
 
 
-                if(string.IsNullOrEmpty(tuple.selectionMode))
+                if(string.IsNullOrEmpty(configureParams.selectionMode))
                 {
-                    tuple.selectionMode = "auto";
+                    configureParams.selectionMode = "auto";
                 }
                 
                 List<DeviceDebugListItem> items = new List<DeviceDebugListItem>();
                 try
                 {
-                    items.Add(new DeviceDebugListItem("wiz_selection", DateTime.UtcNow, tuple.selectionMode));
-                    if (tuple.manualSelectionClicked)
+                    items.Add(new DeviceDebugListItem("wiz_selection", DateTime.UtcNow, configureParams.selectionMode));
+                    if (configureParams.manualSelectionClicked)
                     {
-                        items.Add(new DeviceDebugListItem("wiz_manual_closed",tuple.closedManualSelectionTime, ""));
+                        items.Add(new DeviceDebugListItem("wiz_manual_closed",configureParams.closedManualSelectionTime, ""));
                     }
                     mpbClient.sendDeviceDebug(items);
                 }
@@ -364,10 +364,10 @@ namespace RalraRex.V2
                 }
 
                 items.Add(new DeviceDebugListItem("wiz_got_settings", DateTime.UtcNow, ""));
-                tuple.progressCallback(description, 0.2f);
+                configureParams.progressCallback(description, 0.2f);
 
                 // set default selection
-                if (tuple.selectionMode == "auto")
+                if (configureParams.selectionMode == "auto")
                 {
                     using (FileBrowserStatePersistence fileState = new FileBrowserStatePersistence())
                     {
@@ -381,9 +381,9 @@ namespace RalraRex.V2
                     }
                 }
 
-                tuple.progressCallback(description, 0.3f);
+                configureParams.progressCallback(description, 0.3f);
 
-                Settings.SetValue(Settings.SettingKey.selectionMode, tuple.selectionMode);
+                Settings.SetValue(Settings.SettingKey.selectionMode, configureParams.selectionMode);
                 long maxFileSize = 0L;
                 long.TryParse(Settings.GetSetting(Settings.SettingKey.fileSizeLimit).value, out maxFileSize);
                 if (maxFileSize == 0)
@@ -399,7 +399,7 @@ namespace RalraRex.V2
                 }
 
                 items.Add(new DeviceDebugListItem("wiz_persisted_selection", DateTime.UtcNow, ""));
-                tuple.progressCallback(description, 0.4f);
+                configureParams.progressCallback(description, 0.4f);
 
                 StandardQueries.executeNonQuery("DELETE FROM file_journal",DB.globalDb);
                 Settings.SetValue(Settings.SettingKey.currentBackupDatabasePath, "");
@@ -408,7 +408,7 @@ namespace RalraRex.V2
                 items.Add(new DeviceDebugListItem("wiz_clear_journal", DateTime.UtcNow, ""));
 
                 description = GetText.L._("Creating {0} SyncFolder", Brands.Brand.appName);
-                tuple.progressCallback(description, 0.5f);
+                configureParams.progressCallback(description, 0.5f);
 
                 createSyncFolder();
 
@@ -426,10 +426,10 @@ namespace RalraRex.V2
                 items.Clear();
 
                 // windows service
-                if (tuple.startService)
+                if (configureParams.startService)
                 {
                     description = GetText.L._("Configuring the {0} background service", Brands.Brand.appName);
-                    tuple.progressCallback(description, 0.66f);
+                    configureParams.progressCallback(description, 0.66f);
 
                     configureWindowsService();
                 }
@@ -438,7 +438,7 @@ namespace RalraRex.V2
 
                 // shell extensions
                 description = GetText.L._("Configuring {0} Windows menu integration", Brands.Brand.appName);
-                tuple.progressCallback(description, 0.8f);
+                configureParams.progressCallback(description, 0.8f);
 
                 InstallManagement.RegisterShellExtensions();
 
@@ -446,7 +446,7 @@ namespace RalraRex.V2
 
                 // start the app
                 description = GetText.L._("Starting the {0} user interface", Brands.Brand.appName);
-                tuple.progressCallback(description, 0.9f);
+                configureParams.progressCallback(description, 0.9f);
 
                 items.Add(new DeviceDebugListItem("wiz_started_application", DateTime.UtcNow, ""));
 
@@ -459,8 +459,8 @@ namespace RalraRex.V2
                     // too bad
                 }
 
-                tuple.progressCallback(GetText.L._("Done"), 1f);
-                tuple.completeCallback();
+                configureParams.progressCallback(GetText.L._("Done"), 1f);
+                configureParams.completeCallback();
             }
         }
 
